@@ -1,6 +1,5 @@
 // Does the host program's part: loads the plug-in, creates its IProfileDevice and shows its views and overlay.
 using System;
-using System.Linq;
 using System.Reflection;
 using Saitek;
 using Saitek.Helpers;
@@ -11,7 +10,7 @@ class Program
 	static void Main(string[] args)
 	{
 		string skinID = args.Length > 0 ? args[0] : null;
-		Type DeviceType = Assembly.Load("ThrottleQuadrant").GetExportedTypes().First(type => typeof(IProfileDevice).IsAssignableFrom(type));
+		Type DeviceType = Array.Find(Assembly.Load("ThrottleQuadrant").GetExportedTypes(), type => typeof(IProfileDevice).IsAssignableFrom(type));
 		IProfileDevice Device = (IProfileDevice)Activator.CreateInstance(DeviceType);
 		foreach (ProfileView View in Device.Views(skinID))
 		{
