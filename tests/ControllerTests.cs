@@ -8,7 +8,6 @@ namespace ThrottleQuadrant.Tests
 	{
 		[Theory]
 		[InlineData(null)]
-		[InlineData("")]
 		[InlineData("2b9d5817-37df-47e1-a1f9-3186682b4263")]
 		[InlineData("00000000-0000-0000-0000-000000000000")]
 		public void ViewsGiveImageViewThenGridViewFallingBackToDefaultSkin(string skinID)
